@@ -1,0 +1,189 @@
+namespace IMMP4ControlLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// ClassInterface 0 is ClassInterfaceType.None, so no class interface is generated and callers
+    /// reach members only through the interfaces listed below. TypeLibType 0x22 combines FControl
+    /// (0x20) and FCanCreate (0x2), which marks this as a creatable control. The GUID must match
+    /// the registered coclass, or instantiation fails. The ComSourceInterfaces string is a
+    /// null-separated list ended by a double null, so any added event interface goes before the
+    /// trailing "\0\0".
+    /// </summary>
+    [ComImport, ClassInterface((short) 0), TypeLibType((short) 0x22), Guid("E62D1A95-8299-4b94-85D0-731DC125A60D"), ComSourceInterfaces("IMMP4ControlLib._DIMMP4ControlEvents\0\0")]
+    public class IMMP4ControlClass : _DIMMP4Control, IMMP4Control, _DIMMP4ControlEvents_Event
+    {
+        /// <summary>
+        /// Every member is extern with no body because the runtime supplies a COM call stub, which
+        /// is what InternalCall with MethodCodeType.Runtime requests. PreserveSig keeps each native
+        /// signature unchanged, so integer results come back as plain return values to be checked
+        /// by the caller. -552 is the standard DISPID_ABOUTBOX, which containers invoke by that
+        /// fixed ID rather than by name.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-552)]
+        public virtual extern void AboutBox();
+        /// <summary>
+        /// Dispatch IDs must match the control's type library exactly. Renaming a method here is
+        /// harmless, but changing an ID silently calls a different native method or fails.
+        /// </summary>
+        [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void DoSayHello([MarshalAs(UnmanagedType.BStr)] string strName);
+        [DispId(6), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern int Play();
+        [DispId(7), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void Stop();
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(8)]
+        public virtual extern void Invalidate(int Erase);
+        [DispId(9), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetDisplayResolution(int Width, int Height);
+        /// <summary>
+        /// The IDs are not in file order and mix hex with decimal. 0x51 is 81, well after its
+        /// neighbours, so check the numeric value before adding or reordering entries.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x51)]
+        public virtual extern void MoveOcx(int left, int top, int right, int bottom);
+        /// <summary>
+        /// The string is marshalled as a BSTR. The color is passed through as an unsigned 32-bit
+        /// value, unchanged.
+        /// </summary>
+        [DispId(13), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void ShowOSD(int lEnable, int lX, int lY, uint ulColor, int nFontSize, [MarshalAs(UnmanagedType.BStr)] string strData);
+        /// <summary>
+        /// The int result is returned as-is because of PreserveSig, and no exception is thrown on a
+        /// native failure.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(14)]
+        public virtual extern int SnapShot(int lFileType, int lAddTimeLabel, uint ulColor, [MarshalAs(UnmanagedType.BStr)] string strPathname);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(15)]
+        public virtual extern int Record(int lDoRecord, [MarshalAs(UnmanagedType.BStr)] string strFilename, int lDurativeTime);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(11)]
+        public virtual extern void MotionDetection(uint ulEnable, uint ulSensitivity, uint ulErosion, uint ulDilation);
+        [DispId(12), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void Watermark(uint ulEnable, uint ulBit);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(50)]
+        public virtual extern int GetRecTotalTime();
+        /// <summary>
+        /// 0x11 is 17.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
+        public virtual extern void SetAudio(int lCodingRule, int lBitRule);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(59)]
+        public virtual extern int FileForward(int speed);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(60)]
+        public virtual extern int FileRewind(int speed);
+        /// <summary>
+        /// 0x18 is 24.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x18)]
+        public virtual extern void SkipErrorStream(int lSkip);
+        [DispId(51), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern int GetCurPlaybackTime();
+        /// <summary>
+        /// 0x1d is 29. Both file names cross as separate BSTRs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x1d)]
+        public virtual extern void ToAVI([MarshalAs(UnmanagedType.BStr)] string InFilename, [MarshalAs(UnmanagedType.BStr)] string OutFilename);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(56)]
+        public virtual extern void IFrame2Jpeg(int flag, [MarshalAs(UnmanagedType.BStr)] string sFileOrPath);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(30)]
+        public virtual extern void ShowTime(int lEnable, uint ulColor);
+        [DispId(52), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern int GetFileRecTime([MarshalAs(UnmanagedType.BStr)] string fname);
+        /// <summary>
+        /// The eight values go in pairs of left and right, with each parameter marshalled as an
+        /// unsigned 16-bit value, so each must fit in 0 to 65535.
+        /// </summary>
+        [DispId(0x20), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetCutPixels(ushort nD1Left, ushort nD1Right, ushort nCIFLeft, ushort nCIFRight, ushort nFIELDLeft, ushort nFIELDRight, ushort nQCIFLeft, ushort nQCIFRight);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(54)]
+        public virtual extern void FileJump(int pos);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(61)]
+        public virtual extern int FullScreen(int lFull);
+        /// <summary>
+        /// 0x23 through 0x27 are 35 through 39.
+        /// </summary>
+        [DispId(0x23), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void ShowOcx(int lShow);
+        [DispId(0x24), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetStopState(int lState);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x25)]
+        public virtual extern void FilePause();
+        [DispId(0x26), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void FileContinue();
+        [DispId(62), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetAudioTransMode(int mode);
+        [DispId(0x27), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void MoveRectFrontPlay(int left, int top, int right, int bottom);
+        /// <summary>
+        /// 0x3f is 63, and SetRecordVolume below is 0x40, which is 64.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x3f)]
+        public virtual extern void GetRecordVolume();
+        [DispId(0x29), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void StartOnlyRecord([MarshalAs(UnmanagedType.BStr)] string strFilename);
+        [DispId(0x2a), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void StopOnlyRecord();
+        [DispId(0x40), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetRecordVolume();
+        /// <summary>
+        /// 0x2b is 43. The peer address crosses as a BSTR.
+        /// </summary>
+        [DispId(0x2b), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern int StartInterPhone([MarshalAs(UnmanagedType.BStr)] string peerip);
+        [DispId(0x2c), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern int StopInterPhone();
+        /// <summary>
+        /// 0x42 is 66. The three arguments go in order: address, port, then timeout.
+        /// </summary>
+        [DispId(0x42), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern int CheckConnection([MarshalAs(UnmanagedType.BStr)] string ipaddr, int port, int timeout);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x2d)]
+        public virtual extern int IsInterPhoneRun();
+        /// <summary>
+        /// IDs 0x44 through 0x4f cover 68 through 79, and RemoveMDRegion uses decimal 70 inside
+        /// this run.
+        /// </summary>
+        [DispId(0x44), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetMDRegionBegin(uint col);
+        [DispId(0x45), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetEditMDRegionIndex(int index);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(70)]
+        public virtual extern void RemoveMDRegion(int index);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x47)]
+        public virtual extern void SetMDRegionEnd();
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x48)]
+        public virtual extern void ShowMDRegion(uint show);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x49)]
+        public virtual extern void SetMotionReply(uint motion);
+        [DispId(0x4a), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern uint GetMotionReply();
+        [DispId(0x4b), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetGPIOReply(uint gpio);
+        [DispId(0x4c), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern uint GetGPIOReply();
+        /// <summary>
+        /// Both strings cross as BSTRs.
+        /// </summary>
+        [DispId(0x4d), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void SetAccountsPassword([MarshalAs(UnmanagedType.BStr)] string accounts, [MarshalAs(UnmanagedType.BStr)] string password);
+        [DispId(0x4e), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern uint StartEventChannel();
+        [DispId(0x4f), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void StopEventChannel();
+        /// <summary>
+        /// 0x2e is 46. All three parameters are BSTRs passed by ref, so the control can replace
+        /// them and the caller receives new strings in those variables after the call.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x2e)]
+        public virtual extern int GetOcxInfo([MarshalAs(UnmanagedType.BStr)] ref string ver, [MarshalAs(UnmanagedType.BStr)] ref string time, [MarshalAs(UnmanagedType.BStr)] ref string filename);
+        /// <summary>
+        /// 0x52 is 82, and RotateImage below is 0x54, which is 84.
+        /// </summary>
+        [DispId(0x52), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern int CatchFrame2YUV();
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x54)]
+        public virtual extern void RotateImage(int rotateFlag);
+    }
+}

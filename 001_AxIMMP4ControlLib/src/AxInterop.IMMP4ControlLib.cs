@@ -1397,3 +1397,171 @@ public class AxIMMP4Control : AxHost
         }
     }
 }
+
+public delegate void _DIMMP4ControlEvents_EmdMotionEventHandler(object sender, _DIMMP4ControlEvents_EmdMotionEvent e);
+
+public class _DIMMP4ControlEvents_EmdMotionEvent
+{
+    public string desc;
+
+    public _DIMMP4ControlEvents_EmdMotionEvent(string desc)
+    {
+        this.desc = desc;
+    }
+}
+
+public delegate void _DIMMP4ControlEvents_EmdGpioEventHandler(object sender, _DIMMP4ControlEvents_EmdGpioEvent e);
+
+public class _DIMMP4ControlEvents_EmdGpioEvent
+{
+    public string desc;
+
+    public _DIMMP4ControlEvents_EmdGpioEvent(string desc)
+    {
+        this.desc = desc;
+    }
+}
+
+public delegate void _DIMMP4ControlEvents_LButtonDownEventHandler(object sender, _DIMMP4ControlEvents_LButtonDownEvent e);
+
+public class _DIMMP4ControlEvents_LButtonDownEvent
+{
+    public int px;
+
+    public int py;
+
+    public _DIMMP4ControlEvents_LButtonDownEvent(int px, int py)
+    {
+        this.px = px;
+        this.py = py;
+    }
+}
+
+public delegate void _DIMMP4ControlEvents_LButtonUpEventHandler(object sender, _DIMMP4ControlEvents_LButtonUpEvent e);
+
+public class _DIMMP4ControlEvents_LButtonUpEvent
+{
+    public int px;
+
+    public int py;
+
+    public _DIMMP4ControlEvents_LButtonUpEvent(int px, int py)
+    {
+        this.px = px;
+        this.py = py;
+    }
+}
+
+public delegate void _DIMMP4ControlEvents_LButtonDblClkEventHandler(object sender, _DIMMP4ControlEvents_LButtonDblClkEvent e);
+
+public class _DIMMP4ControlEvents_LButtonDblClkEvent
+{
+    public int px;
+
+    public int py;
+
+    public _DIMMP4ControlEvents_LButtonDblClkEvent(int px, int py)
+    {
+        this.px = px;
+        this.py = py;
+    }
+}
+
+public delegate void _DIMMP4ControlEvents_RButtonDownEventHandler(object sender, _DIMMP4ControlEvents_RButtonDownEvent e);
+
+public class _DIMMP4ControlEvents_RButtonDownEvent
+{
+    public int px;
+
+    public int py;
+
+    public _DIMMP4ControlEvents_RButtonDownEvent(int px, int py)
+    {
+        this.px = px;
+        this.py = py;
+    }
+}
+
+public delegate void _DIMMP4ControlEvents_RButtonUpEventHandler(object sender, _DIMMP4ControlEvents_RButtonUpEvent e);
+
+public class _DIMMP4ControlEvents_RButtonUpEvent
+{
+    public int px;
+
+    public int py;
+
+    public _DIMMP4ControlEvents_RButtonUpEvent(int px, int py)
+    {
+        this.px = px;
+        this.py = py;
+    }
+}
+
+/// <summary>
+/// CreateSink advises this sink on the control's connection point for _DIMMP4ControlEvents. Each
+/// native event goes to the matching RaiseOn method of the control, with the control as sender.
+/// </summary>
+[ClassInterface(ClassInterfaceType.None)]
+public class AxIMMP4ControlEventMulticaster : IMMP4ControlLib._DIMMP4ControlEvents
+{
+    private AxIMMP4Control parent;
+
+    public AxIMMP4ControlEventMulticaster(AxIMMP4Control parent)
+    {
+        this.parent = parent;
+    }
+
+    public virtual void CreateFinish()
+    {
+        EventArgs e = new EventArgs();
+        parent.RaiseOnCreateFinish(parent, e);
+    }
+
+    public virtual void EmdMotion(string desc)
+    {
+        _DIMMP4ControlEvents_EmdMotionEvent e = new _DIMMP4ControlEvents_EmdMotionEvent(desc);
+        parent.RaiseOnEmdMotion(parent, e);
+    }
+
+    public virtual void EmdGpio(string desc)
+    {
+        _DIMMP4ControlEvents_EmdGpioEvent e = new _DIMMP4ControlEvents_EmdGpioEvent(desc);
+        parent.RaiseOnEmdGpio(parent, e);
+    }
+
+    public virtual void LButtonDown(int px, int py)
+    {
+        _DIMMP4ControlEvents_LButtonDownEvent e = new _DIMMP4ControlEvents_LButtonDownEvent(px, py);
+        parent.RaiseOnLButtonDown(parent, e);
+    }
+
+    public virtual void LButtonUp(int px, int py)
+    {
+        _DIMMP4ControlEvents_LButtonUpEvent e = new _DIMMP4ControlEvents_LButtonUpEvent(px, py);
+        parent.RaiseOnLButtonUp(parent, e);
+    }
+
+    public virtual void LButtonDblClk(int px, int py)
+    {
+        _DIMMP4ControlEvents_LButtonDblClkEvent e = new _DIMMP4ControlEvents_LButtonDblClkEvent(px, py);
+        parent.RaiseOnLButtonDblClk(parent, e);
+    }
+
+    public virtual void RButtonDown(int px, int py)
+    {
+        _DIMMP4ControlEvents_RButtonDownEvent e = new _DIMMP4ControlEvents_RButtonDownEvent(px, py);
+        parent.RaiseOnRButtonDown(parent, e);
+    }
+
+    public virtual void RButtonUp(int px, int py)
+    {
+        _DIMMP4ControlEvents_RButtonUpEvent e = new _DIMMP4ControlEvents_RButtonUpEvent(px, py);
+        parent.RaiseOnRButtonUp(parent, e);
+    }
+
+    public virtual void CanRewind()
+    {
+        EventArgs e = new EventArgs();
+        parent.RaiseOnCanRewind(parent, e);
+    }
+}

@@ -205,6 +205,97 @@ namespace IMMP4ControlLib {
 
         [DispId(84)]
         void RotateImage(int rotateFlag);
+
+        /// <summary>
+        /// Each property is read and written through its DispId, as a property get or put on the
+        /// dispatch interface.
+        /// </summary>
+        [DispId(2)]
+        int Width { get; set; }
+
+        [DispId(3)]
+        int Height { get; set; }
+
+        [DispId(4)]
+        float DisplayRate { get; set; }
+
+        [DispId(5)]
+        int AutoPlay { get; set; }
+
+        [DispId(10)]
+        string Source { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(16)]
+        int BitRate { get; set; }
+
+        [DispId(18)]
+        int AudioCodingRule { get; set; }
+
+        [DispId(19)]
+        int AudioBitRule { get; set; }
+
+        [DispId(20)]
+        int FrameRate { get; set; }
+
+        [DispId(21)]
+        int MotionCount { get; set; }
+
+        [DispId(22)]
+        int AudioVolume { get; set; }
+
+        [DispId(23)]
+        int IsPlaying { get; set; }
+
+        [DispId(25)]
+        int DisconnectionTimeOut { get; set; }
+
+        [DispId(26)]
+        int ReconnectionDuration { get; set; }
+
+        [DispId(27)]
+        int WidthBS { get; set; }
+
+        [DispId(28)]
+        int HeightBS { get; set; }
+
+        [DispId(31)]
+        bool UseRGB { get; set; }
+
+        [DispId(47)]
+        string OcxVer { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(48)]
+        string OcxLastWrite { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(49)]
+        string OcxFileName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(55)]
+        int EnableAudio { get; set; }
+
+        [DispId(57)]
+        float PlayFrameRate { get; set; }
+
+        [DispId(58)]
+        int ClientCode { get; set; }
+
+        [DispId(65)]
+        int SaveAvi { get; set; }
+
+        [DispId(80)]
+        int ExceptState { get; set; }
+
+        [DispId(83)]
+        string UserAndPwd { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(85)]
+        int RecFileTimeExt { get; set; }
+
+        [DispId(86)]
+        int PlaybackLoop { get; set; }
+
+        [DispId(87)]
+        int ShowWatermark { get; set; }
     }
     
     /// <summary>
@@ -251,6 +342,100 @@ namespace IMMP4ControlLib {
 
         [DispId(9)]
         void CanRewind();
+    }
+
+    /// <summary>
+    /// IMMP4Control Interface: the coclass interface, so that new IMMP4Control() creates an
+    /// IMMP4ControlClass.
+    /// </summary>
+    [ComImport()]
+    [System.Runtime.InteropServices.Guid("C37894E8-D097-4679-8C07-D68673339C1B")]
+    [CoClass(typeof(IMMP4ControlClass))]
+    public interface IMMP4Control : _DIMMP4Control, _DIMMP4ControlEvents_Event {
+    }
+
+    /// <summary>
+    /// The .NET events of _DIMMP4ControlEvents. A handler added on the coclass goes to the event
+    /// provider, which the runtime builds with the control object.
+    /// </summary>
+    [ComEventInterface(typeof(_DIMMP4ControlEvents), typeof(_DIMMP4ControlEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _DIMMP4ControlEvents_Event {
+        event _DIMMP4ControlEvents_CreateFinishEventHandler CreateFinish;
+
+        event _DIMMP4ControlEvents_EmdMotionEventHandler EmdMotion;
+
+        event _DIMMP4ControlEvents_EmdGpioEventHandler EmdGpio;
+
+        event _DIMMP4ControlEvents_LButtonDownEventHandler LButtonDown;
+
+        event _DIMMP4ControlEvents_LButtonUpEventHandler LButtonUp;
+
+        event _DIMMP4ControlEvents_LButtonDblClkEventHandler LButtonDblClk;
+
+        event _DIMMP4ControlEvents_RButtonDownEventHandler RButtonDown;
+
+        event _DIMMP4ControlEvents_RButtonUpEventHandler RButtonUp;
+
+        event _DIMMP4ControlEvents_CanRewindEventHandler CanRewind;
+    }
+
+    /// <summary>
+    /// Connects each handler to the control's connection point for _DIMMP4ControlEvents, under
+    /// the DispId of its event, and disconnects it again.
+    /// </summary>
+    internal sealed class _DIMMP4ControlEvents_EventProvider : _DIMMP4ControlEvents_Event {
+        private readonly object ocx;
+
+        public _DIMMP4ControlEvents_EventProvider(object ocx) {
+            this.ocx = ocx;
+        }
+
+        public event _DIMMP4ControlEvents_CreateFinishEventHandler CreateFinish {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 1, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 1, value); }
+        }
+
+        public event _DIMMP4ControlEvents_EmdMotionEventHandler EmdMotion {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 2, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 2, value); }
+        }
+
+        public event _DIMMP4ControlEvents_EmdGpioEventHandler EmdGpio {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 3, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 3, value); }
+        }
+
+        public event _DIMMP4ControlEvents_LButtonDownEventHandler LButtonDown {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 4, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 4, value); }
+        }
+
+        public event _DIMMP4ControlEvents_LButtonUpEventHandler LButtonUp {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 5, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 5, value); }
+        }
+
+        public event _DIMMP4ControlEvents_LButtonDblClkEventHandler LButtonDblClk {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 6, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 6, value); }
+        }
+
+        public event _DIMMP4ControlEvents_RButtonDownEventHandler RButtonDown {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 7, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 7, value); }
+        }
+
+        public event _DIMMP4ControlEvents_RButtonUpEventHandler RButtonUp {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 8, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 8, value); }
+        }
+
+        public event _DIMMP4ControlEvents_CanRewindEventHandler CanRewind {
+            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 9, value); }
+            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 9, value); }
+        }
     }
 
     /// <summary>

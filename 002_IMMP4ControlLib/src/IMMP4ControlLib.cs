@@ -386,6 +386,8 @@ namespace IMMP4ControlLib {
     /// the DispId of its event, and disconnects it again.
     /// </summary>
     internal sealed class _DIMMP4ControlEvents_EventProvider : _DIMMP4ControlEvents_Event {
+        private static readonly Guid iid = typeof(_DIMMP4ControlEvents).GUID;
+
         private readonly object ocx;
 
         public _DIMMP4ControlEvents_EventProvider(object ocx) {
@@ -393,48 +395,48 @@ namespace IMMP4ControlLib {
         }
 
         public event _DIMMP4ControlEvents_CreateFinishEventHandler CreateFinish {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 1, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 1, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 1, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 1, value); }
         }
 
         public event _DIMMP4ControlEvents_EmdMotionEventHandler EmdMotion {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 2, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 2, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 2, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 2, value); }
         }
 
         public event _DIMMP4ControlEvents_EmdGpioEventHandler EmdGpio {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 3, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 3, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 3, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 3, value); }
         }
 
         public event _DIMMP4ControlEvents_LButtonDownEventHandler LButtonDown {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 4, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 4, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 4, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 4, value); }
         }
 
         public event _DIMMP4ControlEvents_LButtonUpEventHandler LButtonUp {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 5, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 5, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 5, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 5, value); }
         }
 
         public event _DIMMP4ControlEvents_LButtonDblClkEventHandler LButtonDblClk {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 6, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 6, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 6, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 6, value); }
         }
 
         public event _DIMMP4ControlEvents_RButtonDownEventHandler RButtonDown {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 7, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 7, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 7, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 7, value); }
         }
 
         public event _DIMMP4ControlEvents_RButtonUpEventHandler RButtonUp {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 8, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 8, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 8, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 8, value); }
         }
 
         public event _DIMMP4ControlEvents_CanRewindEventHandler CanRewind {
-            add { ComEventsHelper.Combine(ocx, typeof(_DIMMP4ControlEvents).GUID, 9, value); }
-            remove { ComEventsHelper.Remove(ocx, typeof(_DIMMP4ControlEvents).GUID, 9, value); }
+            add { ComEventsHelper.Combine(ocx, iid, 9, value); }
+            remove { ComEventsHelper.Remove(ocx, iid, 9, value); }
         }
     }
 

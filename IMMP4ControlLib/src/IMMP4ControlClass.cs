@@ -5,14 +5,13 @@ namespace IMMP4ControlLib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// ClassInterface 0 is ClassInterfaceType.None, so no class interface is generated and callers
-    /// reach members only through the interfaces listed below. TypeLibType 0x22 combines FControl
-    /// (0x20) and FCanCreate (0x2), which marks this as a creatable control. The GUID must match
-    /// the registered coclass, or instantiation fails. The ComSourceInterfaces string is a
-    /// null-separated list ended by a double null, so any added event interface goes before the
-    /// trailing "\0\0".
+    /// ClassInterfaceType.None means no class interface is generated and callers reach members
+    /// only through the interfaces listed below. FControl and FCanCreate mark this as a creatable
+    /// control. The GUID must match the registered coclass, or instantiation fails. The
+    /// ComSourceInterfaces string is a null-separated list ended by a double null, so any added
+    /// event interface goes before the trailing "\0\0".
     /// </summary>
-    [ComImport, ClassInterface((short) 0), TypeLibType((short) 0x22), Guid("E62D1A95-8299-4b94-85D0-731DC125A60D"), ComSourceInterfaces("IMMP4ControlLib._DIMMP4ControlEvents\0\0")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FControl | TypeLibTypeFlags.FCanCreate), Guid("E62D1A95-8299-4b94-85D0-731DC125A60D"), ComSourceInterfaces("IMMP4ControlLib._DIMMP4ControlEvents\0\0")]
     public class IMMP4ControlClass : _DIMMP4Control, IMMP4Control, _DIMMP4ControlEvents_Event
     {
         /// <summary>

@@ -721,8 +721,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("GetOcxInfo", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.GetOcxInfo(ref ver, ref time, ref filename);
-        return result;
+        return ocx.GetOcxInfo(ref ver, ref time, ref filename);
     }
 
     public virtual int GetRecTotalTime()
@@ -731,8 +730,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("GetRecTotalTime", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.GetRecTotalTime();
-        return result;
+        return ocx.GetRecTotalTime();
     }
 
     public virtual int GetCurPlaybackTime()
@@ -741,8 +739,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("GetCurPlaybackTime", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.GetCurPlaybackTime();
-        return result;
+        return ocx.GetCurPlaybackTime();
     }
 
     /// <summary>
@@ -755,8 +752,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("GetFileRecTime", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.GetFileRecTime(fname);
-        return result;
+        return ocx.GetFileRecTime(fname);
     }
 
     public virtual void FileJump(int pos)
@@ -783,8 +779,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("FileForward", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.FileForward(speed);
-        return result;
+        return ocx.FileForward(speed);
     }
 
     public virtual int FileRewind(int speed)
@@ -793,8 +788,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("FileRewind", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.FileRewind(speed);
-        return result;
+        return ocx.FileRewind(speed);
     }
 
     public virtual int FullScreen(int lFull)
@@ -803,8 +797,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("FullScreen", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.FullScreen(lFull);
-        return result;
+        return ocx.FullScreen(lFull);
     }
 
     public virtual void SetAudioTransMode(int mode)
@@ -844,8 +837,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("CheckConnection", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.CheckConnection(ipaddr, port, timeout);
-        return result;
+        return ocx.CheckConnection(ipaddr, port, timeout);
     }
 
     /// <summary>
@@ -913,8 +905,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("GetMotionReply", ActiveXInvokeKind.MethodInvoke);
         }
-        uint result = ocx.GetMotionReply();
-        return result;
+        return ocx.GetMotionReply();
     }
 
     public virtual void SetGPIOReply(uint gpio)
@@ -932,8 +923,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("GetGPIOReply", ActiveXInvokeKind.MethodInvoke);
         }
-        uint result = ocx.GetGPIOReply();
-        return result;
+        return ocx.GetGPIOReply();
     }
 
     public virtual void SetAccountsPassword(string accounts, string password)
@@ -955,8 +945,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("StartEventChannel", ActiveXInvokeKind.MethodInvoke);
         }
-        uint result = ocx.StartEventChannel();
-        return result;
+        return ocx.StartEventChannel();
     }
 
     public virtual void StopEventChannel()
@@ -983,8 +972,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("CatchFrame2YUV", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.CatchFrame2YUV();
-        return result;
+        return ocx.CatchFrame2YUV();
     }
 
     /// <summary>
@@ -1023,8 +1011,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("Play", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.Play();
-        return result;
+        return ocx.Play();
     }
 
     public virtual void Stop()
@@ -1099,8 +1086,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("SnapShot", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.SnapShot(lFileType, lAddTimeLabel, ulColor, strPathname);
-        return result;
+        return ocx.SnapShot(lFileType, lAddTimeLabel, ulColor, strPathname);
     }
 
     /// <summary>
@@ -1112,8 +1098,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("Record", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.Record(lDoRecord, strFilename, lDurativeTime);
-        return result;
+        return ocx.Record(lDoRecord, strFilename, lDurativeTime);
     }
 
     public virtual void SetAudio(int lCodingRule, int lBitRule)
@@ -1241,8 +1226,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("StartInterPhone", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.StartInterPhone(peerip);
-        return result;
+        return ocx.StartInterPhone(peerip);
     }
 
     public virtual int StopInterPhone()
@@ -1251,8 +1235,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("StopInterPhone", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.StopInterPhone();
-        return result;
+        return ocx.StopInterPhone();
     }
 
     public virtual int IsInterPhoneRun()
@@ -1261,8 +1244,7 @@ public class AxIMMP4Control : AxHost
         {
             throw new InvalidActiveXStateException("IsInterPhoneRun", ActiveXInvokeKind.MethodInvoke);
         }
-        int result = ocx.IsInterPhoneRun();
-        return result;
+        return ocx.IsInterPhoneRun();
     }
 
     /// <summary>
@@ -1513,55 +1495,46 @@ public class AxIMMP4ControlEventMulticaster : IMMP4ControlLib._DIMMP4ControlEven
 
     public virtual void CreateFinish()
     {
-        EventArgs e = new EventArgs();
-        parent.RaiseOnCreateFinish(parent, e);
+        parent.RaiseOnCreateFinish(parent, new EventArgs());
     }
 
     public virtual void EmdMotion(string desc)
     {
-        _DIMMP4ControlEvents_EmdMotionEvent e = new _DIMMP4ControlEvents_EmdMotionEvent(desc);
-        parent.RaiseOnEmdMotion(parent, e);
+        parent.RaiseOnEmdMotion(parent, new _DIMMP4ControlEvents_EmdMotionEvent(desc));
     }
 
     public virtual void EmdGpio(string desc)
     {
-        _DIMMP4ControlEvents_EmdGpioEvent e = new _DIMMP4ControlEvents_EmdGpioEvent(desc);
-        parent.RaiseOnEmdGpio(parent, e);
+        parent.RaiseOnEmdGpio(parent, new _DIMMP4ControlEvents_EmdGpioEvent(desc));
     }
 
     public virtual void LButtonDown(int px, int py)
     {
-        _DIMMP4ControlEvents_LButtonDownEvent e = new _DIMMP4ControlEvents_LButtonDownEvent(px, py);
-        parent.RaiseOnLButtonDown(parent, e);
+        parent.RaiseOnLButtonDown(parent, new _DIMMP4ControlEvents_LButtonDownEvent(px, py));
     }
 
     public virtual void LButtonUp(int px, int py)
     {
-        _DIMMP4ControlEvents_LButtonUpEvent e = new _DIMMP4ControlEvents_LButtonUpEvent(px, py);
-        parent.RaiseOnLButtonUp(parent, e);
+        parent.RaiseOnLButtonUp(parent, new _DIMMP4ControlEvents_LButtonUpEvent(px, py));
     }
 
     public virtual void LButtonDblClk(int px, int py)
     {
-        _DIMMP4ControlEvents_LButtonDblClkEvent e = new _DIMMP4ControlEvents_LButtonDblClkEvent(px, py);
-        parent.RaiseOnLButtonDblClk(parent, e);
+        parent.RaiseOnLButtonDblClk(parent, new _DIMMP4ControlEvents_LButtonDblClkEvent(px, py));
     }
 
     public virtual void RButtonDown(int px, int py)
     {
-        _DIMMP4ControlEvents_RButtonDownEvent e = new _DIMMP4ControlEvents_RButtonDownEvent(px, py);
-        parent.RaiseOnRButtonDown(parent, e);
+        parent.RaiseOnRButtonDown(parent, new _DIMMP4ControlEvents_RButtonDownEvent(px, py));
     }
 
     public virtual void RButtonUp(int px, int py)
     {
-        _DIMMP4ControlEvents_RButtonUpEvent e = new _DIMMP4ControlEvents_RButtonUpEvent(px, py);
-        parent.RaiseOnRButtonUp(parent, e);
+        parent.RaiseOnRButtonUp(parent, new _DIMMP4ControlEvents_RButtonUpEvent(px, py));
     }
 
     public virtual void CanRewind()
     {
-        EventArgs e = new EventArgs();
-        parent.RaiseOnCanRewind(parent, e);
+        parent.RaiseOnCanRewind(parent, new EventArgs());
     }
 }
